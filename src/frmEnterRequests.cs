@@ -413,7 +413,7 @@ namespace GarmeDor.Numbers
                 btnStopSendingRequests.Enabled = false;
                 // Calling this method twice would add each server and section a second time.
                 this.serverDomains.Add(AppDefs.domain_GarmeDor);
-                this.serverDomains.Add(AppDefs.domain_WhatIsHttp);
+                this.serverDomains.Add(AppDefs.domain_ElbeTix);
                 this.serverDomains.Add(AppDefs.domain_VelbevoCOM);
                 this.serverDomains.Add(AppDefs.domain_VelbevoRO);
                 cmbEnterSection.Items.Add("Number Transformations");

@@ -1,4 +1,3 @@
-using GarmeDor.App;
 namespace GarmeDor.Numbers
 {
     partial class frmWordCount
@@ -71,7 +70,7 @@ namespace GarmeDor.Numbers
             this.lblSeparator = new System.Windows.Forms.Label();
             this.pnlTop = new System.Windows.Forms.Panel();
             this.pnlFirstCommand = new System.Windows.Forms.Panel();
-            this.ucExit = new GarmeDor.App.ucPanel();
+            this.ucExit = new GarmeDor.Numbers.ucPanel();
             this.pnlMain.SuspendLayout();
             this.pnlMiddle.SuspendLayout();
             this.grpTextToCount.SuspendLayout();
@@ -513,7 +512,7 @@ namespace GarmeDor.Numbers
             this.ucExit.TabIndex = 1;
             this.ucExit.ToolTip = "Close";
             this.toolTip1.SetToolTip(this.ucExit, "Default ToolTip");
-            this.ucExit.ClickedUp += new GarmeDor.App.ucPanel.FunctionToHandle(this.ucExit_ClickedUp);
+            this.ucExit.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.ucExit_ClickedUp);
             // 
             // frmWordCount
             // 

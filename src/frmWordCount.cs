@@ -1,5 +1,4 @@
 using System.IO;
-using GarmeDor.App;
 using System.Text;
 using System;
 using System.Windows.Forms;

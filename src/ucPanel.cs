@@ -22,6 +22,7 @@ namespace GarmeDor.Numbers {
 		private Image imgInactive;
 		private Image imgPressed;
 		private string sToolTip;
+		private bool bSizing;
 
 		public event FunctionToHandle ClickedUp {
 			add {
@@ -71,11 +72,16 @@ namespace GarmeDor.Numbers {
 
 		/// <summary>
 		/// Pins the control to SizeX by SizeY whenever anything resizes it. Changing SizeX or SizeY
-		/// takes effect on the next size change, not at once.
+		/// takes effect on the next size change, not at once. The guard keeps the docking layout
+		/// from re-entering this handler while it pins the size.
 		/// </summary>
 		private void OnSizeChanged(Object s, EventArgs e) {
+			if (bSizing)
+				return;
+			bSizing = true;
 			this.Width = iSizeX;
 			this.Height = iSizeY;
+			bSizing = false;
 		}
 
 		/// <summary>
