@@ -602,8 +602,8 @@ namespace GarmeDor.Numbers
 			// 
 			this.txtMapsTo.Location = new System.Drawing.Point(272, 36);
 			this.txtMapsTo.Maximum = new decimal(new int[] {
-            1410065407,
-            2,
+            2147483647,
+            0,
             0,
             0});
 			this.txtMapsTo.Name = "txtMapsTo";
