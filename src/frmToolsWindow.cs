@@ -72,11 +72,9 @@ namespace GarmeDor.Numbers
 			}
 			catch (Exception ex)
 			{
-				error = new AppError(AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FOLDER,
-					AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FOLDER_DETAILS,
-					ex.StackTrace + " " + ex.Message,
-					AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FOLDER_TEXT);
-				error.HandleError(true, false);
+				Report(AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FOLDER, AppDefs.ERROR_TYPE_ERROR,
+					AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FOLDER_DETAILS, AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FOLDER_TEXT,
+					ex.StackTrace + " " + ex.Message);
 			}
 		}
 
@@ -107,11 +105,9 @@ namespace GarmeDor.Numbers
 			}
 			catch (Exception ex)
 			{
-				error = new AppError(AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FILE,
-					AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FILE_DETAILS,
-					ex.StackTrace + " " + ex.Message,
-					AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FILE_TEXT);
-				error.HandleError(true, false);
+				Report(AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FILE, AppDefs.ERROR_TYPE_ERROR,
+					AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FILE_DETAILS, AppDefs.ERROR_TOOLS_WINDOW_COULD_NOT_BROWSER_FOR_FILE_TEXT,
+					ex.StackTrace + " " + ex.Message);
 			}
 		}
 
