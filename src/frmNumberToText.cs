@@ -209,7 +209,7 @@ namespace GarmeDor.Numbers
                     if (AppNumberToStringOperations.LineIsNumber(text, separator))
                     {
                         if (showProgress == true)
-                            this.txtCurrentText.Text = "Processing line:" + text;
+                            this.txtCurrentText.Text = "Processing line: " + text;
                         //If it is a number we call the appropriate function
                         string convertedNumber = AppNumberToStringOperations.ConvertNumber(text, separator);
                         // Unless only text is wanted, the original line is kept in front of the
