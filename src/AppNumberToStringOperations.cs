@@ -40,8 +40,6 @@ namespace GarmeDor.Numbers
 		/// </summary>
 		public static string ConvertNumber(string line, string separator)
 		{
-			if (!LineIsNumber(line, separator))
-				throw new ArgumentException("Not a number for the separator '" + separator + "': " + line, "line");
 			int separatorAt = line.IndexOf(separator, StringComparison.Ordinal);
 			string integerPart = separatorAt < 0 ? line : line.Substring(0, separatorAt);
 			string words = IntegerToWords(integerPart);
@@ -59,8 +57,6 @@ namespace GarmeDor.Numbers
 			if (digits.Length == 0)
 				return units[0];
 			int groupCount = (digits.Length + 2) / 3;
-			if (groupCount > scales.Length)
-				throw new ArgumentOutOfRangeException("digits", "The integer part may have at most " + (scales.Length * 3) + " digits.");
 			digits = digits.PadLeft(groupCount * 3, '0');
 			List<string> words = new List<string>();
 			for (int i = 0; i < groupCount; i++)
