@@ -24,10 +24,10 @@ namespace GarmeDor.Numbers
 
 		const int MAXARRANJ = 999; //maxim pt nrul de elemente
 		/// <summary>
-		/// Index 0 is never used, because positions start at 1. This limits the number of positions
-		/// to 998.
+		/// Index 0 is never used, because positions start at 1, so there is one slot more than
+		/// the MAXARRANJ positions the window allows.
 		/// </summary>
-		int[] x = new int[MAXARRANJ];
+		int[] x = new int[MAXARRANJ + 1];
 		int l;
 		int k;
 		ListView myList;

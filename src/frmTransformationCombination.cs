@@ -1916,8 +1916,9 @@ namespace GarmeDor.Numbers
                     bool writetoFile = chkAddToFile.Checked;
                     bool writeToList = chkStoreInList.Checked;
                     // Generation, list filling and buffering are all done inside this object,
-                    // which gets the list view and buffer directly.
-                    AppAranjamenteOperations tOpers = new AppAranjamenteOperations( n, k, listViewCombinations, strToFile, addCounter, writeToList, writetoFile );
+                    // which gets the list view and buffer directly. As for C, N is the number of
+                    // values (1..N) and K the number of places; the object takes the places first.
+                    AppAranjamenteOperations tOpers = new AppAranjamenteOperations( k, n, listViewCombinations, strToFile, addCounter, writeToList, writetoFile );
                     tOpers.doAranjamente();
                     ShowCountValue();
 
