@@ -30,6 +30,17 @@ namespace GarmeDor.Numbers.Tests
                     }
                     Assert.Equal("1", File.ReadAllLines(Path.Combine(folder, AppDefs.SETTINGS_FILE))[0]);
                     Assert.True(context.DoubleClickToRunTransformation);
+
+                    // A new main window in the same folder reads it back, and a double-click runs the node.
+                    context.DoubleClickToRunTransformation = false;
+                    using (var main = TestUi.Open(new frmMain()))
+                    {
+                        Assert.True(context.DoubleClickToRunTransformation);
+                        var tree = TestUi.Field<TreeView>(main, "treeViewMenu");
+                        tree.SelectedNode = tree.Nodes[1].Nodes[0];
+                        Assert.True(MainWindowTests.OpensWindow<frmWordCount>(() =>
+                            TestUi.Call(tree, "OnNodeMouseDoubleClick", new TreeNodeMouseClickEventArgs(tree.SelectedNode, MouseButtons.Left, 2, 0, 0))));
+                    }
                 }
                 finally
                 {

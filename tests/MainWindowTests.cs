@@ -20,7 +20,7 @@ namespace GarmeDor.Numbers.Tests
         }
 
         /// <summary>Closes the first window of type T that opens and tells whether one did.</summary>
-        static bool OpensWindow<T>(Action action) where T : Form
+        internal static bool OpensWindow<T>(Action action) where T : Form
         {
             bool opened = false;
             using (var timer = new Timer { Interval = 50 })
