@@ -97,6 +97,7 @@ namespace GarmeDor.Numbers
 		private void btnDetails_Click(object sender, System.EventArgs e)
 		{
 			bShowDetails = !bShowDetails;
+			txtDetails.Visible = bShowDetails;
 			if (bShowDetails)
 			{
 				this.Height = AppDefs.MESSAGE_WINDOW_SHOW_DETAILS_SIZE;
@@ -170,6 +171,7 @@ namespace GarmeDor.Numbers
 			this.txtDetails.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.txtDetails.Size = new System.Drawing.Size(440, 124);
 			this.txtDetails.TabIndex = 3;
+			this.txtDetails.Visible = false;
 			// 
 			// frmCustomMessageWindow
 			// 
