@@ -99,6 +99,9 @@ namespace GarmeDor.Numbers {
 								}
 							}
 							while (count > 0);
+							// Closing the response hands its connection back; two left open use up
+							// the connections to a server and the next send to it waits for ever.
+							webResponse.Close();
 							//Load some variables depending on the response given.
 							bSuccessful = true;
 							if (bSuccessful) {
