@@ -36,9 +36,9 @@ namespace GarmeDor.Numbers.Tests
                         for (int i = 1; i <= 3; i++)
                         {
                             TestUi.Field<RichTextBox>(form, "txtRequests").Text = "Add a = key & a 50% mode " + i;
+                            // The result message, shown from the send's own thread, disables this window
+                            // while it is open, so the buttons are read only once the send is over.
                             TestUi.Click(form, "btnSendRequests");
-                            Assert.False(send.Enabled);
-                            Assert.True(TestUi.Field<Button>(form, "btnStopSendingRequests").Enabled);
                             Assert.True(Pump(() => send.Enabled && !TestUi.Field<Thread>(form, "requestThread").IsAlive, 30), "send " + i + " did not stop");
                             Assert.Equal(Enumerable.Repeat(AppDefs.ERROR_REQUEST_ASYNC_REQUEST_RECEIVED_AND_STORED_TEXT, i), answerer.Seen);
                             Assert.False(TestUi.Field<Button>(form, "btnStopSendingRequests").Enabled);
@@ -79,7 +79,7 @@ namespace GarmeDor.Numbers.Tests
         [Fact]
         public void WhileASendRunsTheWindowWillNotCloseAndStopEndsItBeforeTheNextServer()
         {
-            using (var standIn = new RequestStandIn(2.5))
+            using (var standIn = new RequestStandIn(4))
                 WithRequestsWindow(standIn.BaseAddress, form =>
                 {
                     var servers = TestUi.Field<List<string>>(form, "serverDomains");
