@@ -32,7 +32,7 @@ namespace GarmeDor.Numbers.Tests
                     TestUi.Field<TextBox>(form, "txtYourEmail").Text = "ann@mail.example";
                     TestUi.Field<ComboBox>(form, "cmbEnterSection").Text = "Support Request";
                     var send = TestUi.Field<Button>(form, "btnSendRequests");
-                    using (var answerer = new AnyThreadAnswerer())
+                    using (var answerer = new MessageAnswerer())
                         for (int i = 1; i <= 3; i++)
                         {
                             TestUi.Field<RichTextBox>(form, "txtRequests").Text = "Add a = key & a 50% mode " + i;
@@ -61,7 +61,7 @@ namespace GarmeDor.Numbers.Tests
                 WithRequestsWindow(standIn.BaseAddress, form =>
                 {
                     TestUi.Field<TextBox>(form, "txtYourName").Text = "Ann";
-                    using (var answerer = new AnyThreadAnswerer())
+                    using (var answerer = new MessageAnswerer())
                     {
                         TestUi.Click(form, "btnSendRequests");
                         Assert.Equal(new[] { AppDefs.ERROR_ENTER_REQUESTS_PLEASE_ENTER_SOMETHING_IN_THE_REQUEST_FIELD_AND_THEN_SEND_THE_REQUEST_TEXT }, answerer.Seen);
@@ -87,7 +87,7 @@ namespace GarmeDor.Numbers.Tests
                     servers.Add(standIn.BaseAddress + "missing/");
                     servers.Add(standIn.BaseAddress);
                     TestUi.Field<RichTextBox>(form, "txtRequests").Text = "stop me";
-                    using (var answerer = new AnyThreadAnswerer())
+                    using (var answerer = new MessageAnswerer())
                     {
                         TestUi.Click(form, "btnSendRequests");
                         form.Close();
@@ -125,7 +125,7 @@ namespace GarmeDor.Numbers.Tests
                     TestUi.ClickPanel(support, "ucRequests");
                     closer.Stop();
                     Assert.NotNull(opened);
-                    using (var answerer = new AnyThreadAnswerer())
+                    using (var answerer = new MessageAnswerer())
                     {
                         TestUi.ClickPanel(support, "ucSendEmail");
                         Assert.Equal(new[] { AppDefs.ERROR_GUI_COULD_NOT_START_EMAIL_PROCESS_TEXT }, answerer.Seen);
@@ -174,41 +174,6 @@ namespace GarmeDor.Numbers.Tests
                 Thread.Sleep(10);
             }
             return true;
-        }
-    }
-
-    /// <summary>
-    /// Like MessageAnswerer, for message windows shown on any thread (the send shows its result
-    /// from its worker thread): each window is read and answered OK on its own thread.
-    /// </summary>
-    public sealed class AnyThreadAnswerer : IDisposable
-    {
-        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-        readonly HashSet<Form> answered = new HashSet<Form>();
-        readonly List<string> seen = new List<string>();
-
-        public AnyThreadAnswerer()
-        {
-            timer.Tick += (s, e) =>
-            {
-                List<frmCustomMessageWindow> windows;
-                try { windows = Application.OpenForms.OfType<frmCustomMessageWindow>().Where(f => f.Visible).ToList(); }
-                catch (InvalidOperationException) { return; } // opened or closed meanwhile: next tick
-                foreach (var window in windows.Where(answered.Add))
-                    window.BeginInvoke(new Action(() =>
-                    {
-                        lock (seen) seen.Add(TestUi.Field<Label>(window, "lblUserText").Text);
-                        window.Controls.OfType<Button>().First(b => b.Visible && (b.Text == "OK" || b.Text == "Yes")).PerformClick();
-                    }));
-            };
-            timer.Start();
-        }
-
-        public string[] Seen { get { lock (seen) return seen.ToArray(); } }
-
-        public void Dispose()
-        {
-            timer.Dispose();
         }
     }
 

@@ -76,12 +76,14 @@ namespace GarmeDor.Numbers.Tests
     }
 
     /// <summary>
-    /// Answers every message window that opens while it lives: Yes or No for a question, OK for
-    /// the others. Seen holds each message's user text.
+    /// Answers every message window that opens while it lives, on the window's own thread (a send
+    /// shows its result from its worker thread): Yes or No for a question, OK for the others.
+    /// Seen holds each message's user text.
     /// </summary>
     public sealed class MessageAnswerer : IDisposable
     {
         readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        readonly HashSet<Form> answered = new HashSet<Form>();
         public readonly List<string> Seen = new List<string>();
 
         public MessageAnswerer(bool yes = true)
@@ -89,12 +91,16 @@ namespace GarmeDor.Numbers.Tests
             timer.Interval = 50;
             timer.Tick += (s, e) =>
             {
-                foreach (var window in Application.OpenForms.OfType<frmCustomMessageWindow>().Where(f => f.Visible).ToList())
-                {
-                    Seen.Add(TestUi.Field<Label>(window, "lblUserText").Text);
-                    var buttons = window.Controls.OfType<Button>().Where(b => b.Visible).ToList();
-                    (buttons.FirstOrDefault(b => b.Text == (yes ? "Yes" : "No")) ?? buttons.First(b => b.Text == "OK")).PerformClick();
-                }
+                List<frmCustomMessageWindow> windows;
+                try { windows = Application.OpenForms.OfType<frmCustomMessageWindow>().Where(f => f.Visible).ToList(); }
+                catch (InvalidOperationException) { return; } // opened or closed meanwhile: next tick
+                foreach (var window in windows.Where(answered.Add))
+                    window.BeginInvoke(new Action(() =>
+                    {
+                        lock (Seen) Seen.Add(TestUi.Field<Label>(window, "lblUserText").Text);
+                        var buttons = window.Controls.OfType<Button>().Where(b => b.Visible).ToList();
+                        (buttons.FirstOrDefault(b => b.Text == (yes ? "Yes" : "No")) ?? buttons.First(b => b.Text == "OK")).PerformClick();
+                    }));
             };
             timer.Start();
         }
