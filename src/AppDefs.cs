@@ -357,14 +357,14 @@ namespace GarmeDor.Numbers
 		public static string ERROR_GUI_VTRAC_IMPORT_RULE_FILE_IS_NOT_VALID_TEXT												= "Import rule file is not valid!";
 
 		/// <summary>
-		/// Codes 44 and 45 onward cover the rule list, which mirrors the number and result lists
-		/// above: import, remove and confirm.
+		/// Codes 44 (113 for a rule file that cannot be read) and 45 onward cover the rule list,
+		/// which mirrors the number and result lists above: import, remove and confirm.
 		/// </summary>
 		public static int	ERROR_GUI_VTRAC_IMPORT_SOME_RULES_LINES_COULD_NOT_BE_IMPORTED										= 44;
 		public static string ERROR_GUI_VTRAC_IMPORT_SOME_RULES_LINES_COULD_NOT_BE_IMPORTED_DETAILS							= "Some rule lines could not be imported!";
 		public static string ERROR_GUI_VTRAC_IMPORT_SOME_RULES_LINES_COULD_NOT_BE_IMPORTED_TEXT							= "Some rule lines could not be imported!";
 
-		public static int	ERROR_GUI_COULD_NOT_IMPORT_RULES_FILE													= 44;
+		public static int	ERROR_GUI_COULD_NOT_IMPORT_RULES_FILE													= 113;
 		public static string ERROR_GUI_COULD_NOT_IMPORT_RULES_FILE_DETAILS											= "Could not import the rules file!";
 		public static string ERROR_GUI_COULD_NOT_IMPORT_RULES_FILE_TEXT												= "Could not import the rule file!";
 
@@ -728,6 +728,13 @@ namespace GarmeDor.Numbers
 		public static int    ERROR_GUI_TRIAL_MODE								= 112;
 		public static string ERROR_GUI_TRIAL_MODE_DETAILS			= "This functionality you are trying to access is either not available in TRIAL mode or can be used but has some constraints applied to it! 'Constraints' can be for example 'default values for key (important) fields'. While testing you could try to reduce the number of items/characters entered in the fields to a reasonable amount.";
 		public static string ERROR_GUI_TRIAL_MODE_TEXT									= "You are using the application in trial mode!";
+
+		/// <summary>
+		/// Shown when the system cannot open a file with the program associated with its type.
+		/// </summary>
+		public static int    ERROR_GUI_COULD_NOT_OPEN_FILE								= 114;
+		public static string ERROR_GUI_COULD_NOT_OPEN_FILE_DETAILS			= "There was a problem trying to open the file with its associated program!";
+		public static string ERROR_GUI_COULD_NOT_OPEN_FILE_TEXT									= "Could not open the file!";
 
 
 

@@ -81,12 +81,12 @@ namespace GarmeDor.Numbers {
 				} else if (sErrorType.Equals(AppDefs.ERROR_TYPE_QUESTION)) {
 					iButtonType = AppDefs.MESSAGE_WINDOW_BUTTON_TYPE_YES_NO;
 				}
-				// This overwrites the details field itself, so ErrorDetails returns developer
-				// details after the first display.
+				// Only this display shows the developer details; ErrorDetails keeps its own text.
+				String sDetails = sErrorDetails;
 				if (AppCurrentContext.GetInstance().ShowDeveloperDetails) {
-					sErrorDetails = sDeveloperDetails;
+					sDetails = sDeveloperDetails;
 				}
-				AppCustomMessageWindow customMessage = new AppCustomMessageWindow(iPictureType, iButtonType, sUserText, sErrorDetails, sDeveloperDetails, sTitle);
+				AppCustomMessageWindow customMessage = new AppCustomMessageWindow(iPictureType, iButtonType, sUserText, sDetails, sDeveloperDetails, sTitle);
 				frmCustomMessageWindow f = new frmCustomMessageWindow(customMessage);
 				f.TopMost = true;
 				f.InitializeForm();
@@ -94,6 +94,7 @@ namespace GarmeDor.Numbers {
 				// Holds the dialog's answer and is only meaningful after a screen display;
 				// otherwise it stays false.
 				bIsOKOrCancel = f.IsOKOrCancel;
+				f.Dispose();
 			}
 		}
 

@@ -149,9 +149,9 @@ namespace GarmeDor.Numbers {
 					lastError.HandleError(true, false);
 				}
 			}
-			// Runs after the form has been notified; any unsuccessful outcome ends with this
-			// warning.
-			if (!bSuccessful) {
+			// Runs after the form has been notified; an unsuccessful outcome that has shown no
+			// message yet ends with this warning.
+			if (!bSuccessful && lastError == null) {
 				lastError = new AppError(AppDefs.ERROR_REQUEST_ASYNC_NO_SERVERS_FOUND, AppDefs.ERROR_TYPE_WARNING, AppDefs.ERROR_REQUEST_ASYNC_NO_SERVERS_FOUND_DETAILS, AppDefs.ERROR_REQUEST_ASYNC_NO_SERVERS_FOUND_DETAILS, AppDefs.ERROR_REQUEST_ASYNC_NO_SERVERS_FOUND_TEXT);
 				lastError.HandleError(true, false);
 			}

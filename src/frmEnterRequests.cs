@@ -595,6 +595,7 @@ namespace GarmeDor.Numbers
                 AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_DETAILS,
                 except.StackTrace + " " + except.Message,
                 AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_TEXT);
+                error.HandleError(true, false);
             }//catch (System.Exception e)
         } //private void btnImportRequests_Click(Object sender, System.EventArgs e)
 
@@ -633,9 +634,10 @@ namespace GarmeDor.Numbers
             catch (System.Exception except)
             {
                 error = new AppError(AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL,
-                AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_DETAILS,
+                AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL_DETAILS,
                 except.StackTrace + " " + except.Message,
-                AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_TEXT);
+                AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL_TEXT);
+                error.HandleError(true, false);
             }//catch (System.Exception e)
         }//private void btnExportRequests_Click(Object sender, System.EventArgs e)
 

@@ -968,6 +968,7 @@ namespace GarmeDor.Numbers
                 }
 
                 transformationForm1.ShowDialog();
+                transformationForm1.Dispose();
                 return;
             }
             
@@ -982,6 +983,7 @@ namespace GarmeDor.Numbers
                 }
 
                 transformationForm2.ShowDialog();
+                transformationForm2.Dispose();
                 return;
             }
             
@@ -995,6 +997,7 @@ namespace GarmeDor.Numbers
                 }
 
                 transformationForm3.ShowDialog();
+                transformationForm3.Dispose();
                 return;
             }
             
@@ -1008,6 +1011,7 @@ namespace GarmeDor.Numbers
                 }
 
                 transformationForm4.ShowDialog();
+                transformationForm4.Dispose();
                 return;
             }
             
@@ -1022,6 +1026,7 @@ namespace GarmeDor.Numbers
                 }
 
                 transformationForm5.ShowDialog();
+                transformationForm5.Dispose();
                 return;
             }
             
@@ -1036,6 +1041,7 @@ namespace GarmeDor.Numbers
                 }
 
                 settingsForm.ShowDialog();
+                settingsForm.Dispose();
                 return;
             }
             
@@ -1050,6 +1056,7 @@ namespace GarmeDor.Numbers
                 }
 
                 toolsForm.ShowDialog();
+                toolsForm.Dispose();
                 return;
             }
             
@@ -1063,6 +1070,7 @@ namespace GarmeDor.Numbers
                 }
 
                 requestsForm.ShowDialog();
+                requestsForm.Dispose();
                 return;
             }
             
@@ -1077,6 +1085,7 @@ namespace GarmeDor.Numbers
                 }
 
                 licenseForm.ShowDialog();
+                licenseForm.Dispose();
 
                 // After the licence dialog closes, a non-empty key restores the plain title and
                 // drops the trial-mode suffix.
@@ -1398,6 +1407,7 @@ namespace GarmeDor.Numbers
             }
 
             supportForm.ShowDialog();
+            supportForm.Dispose();
         }
         
 	}

@@ -118,11 +118,13 @@ namespace GarmeDor.Numbers
 			if (!restoreWin.InitializeForm())
 			{
 				restoreWin.Error.HandleError(true, false);
+				restoreWin.Dispose();
 				return;
 			}
 
 			// Modal, so this support dialog stays blocked until the requests window closes.
 			restoreWin.ShowDialog();
+			restoreWin.Dispose();
 		}
 
 

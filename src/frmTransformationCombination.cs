@@ -1956,9 +1956,9 @@ namespace GarmeDor.Numbers
             }
             finally
             {
-                // The local flag is cleared here, but the shared context's RunningArangements is
-                // only cleared by the Stop handler.
+                // Both the local flag and the shared context's RunningArangements are cleared.
                 m_okArangementsRunning = false;
+                AppCurrentContext.GetInstance().RunningArangements = m_okArangementsRunning;
                 btnGenerateArangements.Enabled = true;
                 btnStopArangements.Enabled = false;
                 groupBoxCombination.Enabled = true;
@@ -2051,8 +2051,14 @@ namespace GarmeDor.Numbers
                     error.HandleError( true, false );
                 }
             }
-            catch
+            catch( Exception ex )
             {
+                error = new AppError(
+                    AppDefs.ERROR_GUI_COULD_NOT_OPEN_FILE,
+                    AppDefs.ERROR_GUI_COULD_NOT_OPEN_FILE_DETAILS,
+                    ex.StackTrace + " " + ex.Message,
+                    AppDefs.ERROR_GUI_COULD_NOT_OPEN_FILE_TEXT );
+                error.HandleError( true, false );
             }
         }
 

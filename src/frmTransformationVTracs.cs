@@ -1307,7 +1307,7 @@ namespace GarmeDor.Numbers
                 {
                     AppError alreadyDown = new AppError(AppDefs.ERROR_GUI_VTRAC_NUMBER_IS_ALREADY_AT_THE_BOTTOM_OF_THE_LIST,
                         AppDefs.ERROR_TYPE_WARNING, AppDefs.ERROR_GUI_VTRAC_NUMBER_IS_ALREADY_AT_THE_BOTTOM_OF_THE_LIST_DETAILS,
-                        AppDefs.ERROR_GUI_VTRAC_NUMBER_IS_ALREADY_AT_THE_TOP_OF_THE_LIST_DETAILS,
+                        AppDefs.ERROR_GUI_VTRAC_NUMBER_IS_ALREADY_AT_THE_BOTTOM_OF_THE_LIST_DETAILS,
                         AppDefs.ERROR_GUI_VTRAC_NUMBER_IS_ALREADY_AT_THE_BOTTOM_OF_THE_LIST_TEXT);
 
                     alreadyDown.HandleError(true, false);
@@ -2387,7 +2387,7 @@ namespace GarmeDor.Numbers
             {
                 AppError ask = new AppError(AppDefs.ERROR_GUI_VTRACS_ARE_YOU_SURE_YOU_WANT_TO_REMOVE_ALL_RULES,
                     AppDefs.ERROR_TYPE_QUESTION, AppDefs.ERROR_GUI_VTRACS_ARE_YOU_SURE_YOU_WANT_TO_REMOVE_ALL_RULES_DETAILS,
-                    AppDefs.ERROR_GUI_VTRACS_ARE_YOU_SURE_YOU_WANT_TO_REMOVE_ALL_NUMBERS_DETAILS,
+                    AppDefs.ERROR_GUI_VTRACS_ARE_YOU_SURE_YOU_WANT_TO_REMOVE_ALL_RULES_DETAILS,
                     AppDefs.ERROR_GUI_VTRACS_ARE_YOU_SURE_YOU_WANT_TO_REMOVE_ALL_RULES_TEXT);
 
                 ask.HandleError(true, false);

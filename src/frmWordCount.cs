@@ -32,7 +32,7 @@ namespace GarmeDor.Numbers
                 this.cmbSeparator.Items.Add(",");
                 this.cmbSeparator.Items.Add(".");
                 this.cmbSeparator.Items.Add(";");
-                this.cmbSeparator.Items.Add(".");
+                this.cmbSeparator.Items.Add(":");
                 // A char is added here while the other entries are strings. The combo box shows
                 // its text either way, and the count reads cmbSeparator.Text.
                 this.cmbSeparator.Items.Add('"');
@@ -445,6 +445,7 @@ namespace GarmeDor.Numbers
                   AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_DETAILS,
                   exc.StackTrace + " " + exc.Message,
                   AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_TEXT);
+                this.error.HandleError(true, false);
             }
         }
 
@@ -487,9 +488,10 @@ namespace GarmeDor.Numbers
             {
                 this.error = new AppError(
                   AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL,
-                  AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_DETAILS,
+                  AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL_DETAILS,
                   exc.StackTrace + " " + exc.Message,
-                  AppDefs.ERROR_GUI_COULD_NOT_IMPORT_FILE_GENERAL_TEXT);
+                  AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL_TEXT);
+                this.error.HandleError(true, false);
             }
         }
 
@@ -516,7 +518,19 @@ namespace GarmeDor.Numbers
             // Process.Start opens the file with the program the shell associates with its type.
             if (System.IO.File.Exists(fileName))
             {
-                Process.Start(fileName);
+                try
+                {
+                    Process.Start(fileName);
+                }
+                catch (Exception exc)
+                {
+                    this.error = new AppError(
+                      AppDefs.ERROR_GUI_COULD_NOT_OPEN_FILE,
+                      AppDefs.ERROR_GUI_COULD_NOT_OPEN_FILE_DETAILS,
+                      exc.StackTrace + " " + exc.Message,
+                      AppDefs.ERROR_GUI_COULD_NOT_OPEN_FILE_TEXT);
+                    this.error.HandleError(true, false);
+                }
             }
             else
             {
@@ -599,12 +613,24 @@ namespace GarmeDor.Numbers
             //export the file
             if (System.IO.File.Exists(fileName))
             {
-                //open a stream writer
-                System.IO.TextWriter textWriter = new System.IO.StreamWriter(fileName);
-
-                //export the text
-                textWriter.Write(stringBuilder.ToString());
-                textWriter.Close();
+                try
+                {
+                    //open a stream writer, closed even when writing fails
+                    using (System.IO.TextWriter textWriter = new System.IO.StreamWriter(fileName))
+                    {
+                        //export the text
+                        textWriter.Write(stringBuilder.ToString());
+                    }
+                }
+                catch (Exception exc)
+                {
+                    this.error = new AppError(
+                      AppDefs.ERROR_GUI_COULD_NOT_EXPORT_RESULT_WORD_COUNT_TO_FILE,
+                      AppDefs.ERROR_GUI_COULD_NOT_EXPORT_RESULT_WORD_COUNT_TO_FILE_DETAILS,
+                      exc.StackTrace + " " + exc.Message,
+                      AppDefs.ERROR_GUI_COULD_NOT_EXPORT_RESULT_WORD_COUNT_TO_FILE_TEXT);
+                    this.error.HandleError(true, false);
+                }
             }
         }
 

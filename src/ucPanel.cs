@@ -135,9 +135,9 @@ namespace GarmeDor.Numbers {
 
 		private void UCMouseUp(object s, MouseEventArgs e) {
 			// Coordinates are relative to the picture box, which fills the control, so a release
-			// dragged outside does not count as a click. The bounds are inclusive, so a release on
-			// the right or bottom edge still counts.
-			if (e.Button == MouseButtons.Left && e.X >= 0 && e.X <= this.Width && e.Y >= 0 && e.Y <= this.Height) {
+			// dragged outside does not count as a click. The last pixels inside are Width-1 and
+			// Height-1, so a release on the right or bottom edge still counts.
+			if (e.Button == MouseButtons.Left && e.X >= 0 && e.X < this.Width && e.Y >= 0 && e.Y < this.Height) {
 				if (ClickedUpEvent != null) {
 					// Hiding and setting the tip again lets the balloon show after the click
 					// handler runs.

@@ -123,6 +123,7 @@ namespace GarmeDor.Numbers.Tests
                 Assert.Equal("4,4,4,4", rows.Last());
                 Assert.Equal(Text(Tuples(4, 4)), rows);
                 Assert.Equal(Numbers(256), Counters(form));
+                Assert.False(AppCurrentContext.GetInstance().RunningArangements);
             });
         }
 

@@ -102,6 +102,34 @@ namespace GarmeDor.Numbers.Tests
         }
 
         [Fact]
+        public void ExportWritesTheRequestIntoTheChosenFileAndAFailedWriteIsReported()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                WithRequestsWindow("http://127.0.0.1:9/", form =>
+                {
+                    TestUi.Field<RichTextBox>(form, "txtRequests").Text = "keep me";
+                    using (var answerer = new MessageAnswerer())
+                    {
+                        TestUi.ChooseFile(file, () => TestUi.Click(form, "btnExportRequests"));
+                        Assert.Equal("keep me", File.ReadAllText(file));
+                        Assert.Empty(answerer.Seen);
+
+                        // A file that another program holds open cannot be written.
+                        using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                            TestUi.ChooseFile(file, () => TestUi.Click(form, "btnExportRequests"));
+                        Assert.Equal(new[] { AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL_TEXT }, answerer.Seen);
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void TheSupportWindowOpensTheRequestsWindowAndItsEmailButtonEndsInMessage110()
         {
             TestUi.Run(() =>

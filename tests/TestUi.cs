@@ -68,6 +68,29 @@ namespace GarmeDor.Numbers.Tests
             Field<Button>(form, buttonField).PerformClick();
         }
 
+        /// <summary>
+        /// Runs the action and answers the file dialog that it opens as a user does: types the
+        /// path as the file name and presses Open.
+        /// </summary>
+        public static void ChooseFile(string path, Action action)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog;
+                    try { dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm"); }
+                    catch (InvalidOperationException) { return; } // opened or closed meanwhile: next tick
+                    if (dialog == null) return;
+                    timer.Stop();
+                    dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                };
+                timer.Start();
+                action();
+            }
+        }
+
         /// <summary>A left click released over an ucPanel raises its ClickedUp event.</summary>
         public static void ClickPanel(object form, string panelField)
         {

@@ -47,6 +47,15 @@ namespace GarmeDor.Numbers.Tests
                     TestUi.Click(form, "btnRunTransformation");
                     Assert.Equal(new[] { AppDefs.ERROR_GUI_TRIAL_MODE_TEXT }, answerer.Seen);
                     Assert.Equal(new[] { "1,15" }, results.Items.Cast<object>().Select(i => i.ToString()));
+
+                    // After Reset a digit maps to the largest number that the spinner allows.
+                    var rules = TestUi.Field<ListView>(form, "listViewRules");
+                    TestUi.Click(form, "btnResetRules");
+                    TestUi.Field<NumericUpDown>(form, "txtNumberToBeMapped").Value = 7;
+                    var mapsTo = TestUi.Field<NumericUpDown>(form, "txtMapsTo");
+                    mapsTo.Value = mapsTo.Maximum;
+                    TestUi.Click(form, "btnApproveMapping");
+                    Assert.Equal(new[] { "7=" + int.MaxValue }, rules.Items.Cast<ListViewItem>().Select(r => r.Text + "=" + r.SubItems[1].Text));
                 }
                 form.Close();
             });

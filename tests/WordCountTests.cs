@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using GarmeDor.Numbers;
@@ -42,6 +43,49 @@ namespace GarmeDor.Numbers.Tests
                 }
                 form.Close();
             });
+        }
+
+        [Fact]
+        public void ExportsWriteTheTextAndTheReportIntoTheirFileAndAFailedWriteIsReported()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                TestUi.Run(() =>
+                {
+                    AppCurrentContext.GetInstance().ActiveLicenseKey = "";
+                    using (var form = new frmWordCount())
+                    {
+                        Assert.True(form.InitializeForm());
+                        TestUi.Open(form);
+                        TestUi.Field<RichTextBox>(form, "txtText").Text = "a b";
+                        using (var answerer = new MessageAnswerer())
+                        {
+                            TestUi.ChooseFile(file, () => TestUi.Click(form, "btnExportText"));
+                            Assert.Equal("a b", File.ReadAllText(file));
+                            TestUi.Click(form, "btnStartCount");
+                            TestUi.Field<CheckBox>(form, "chkExportToFile").Checked = true;
+                            TestUi.Field<TextBox>(form, "txtFileToStore").Text = file;
+                            TestUi.Click(form, "btnExportReporting");
+                            Assert.Contains("Words", File.ReadAllText(file));
+                            Assert.Empty(answerer.Seen);
+
+                            // A file that another program holds open cannot be written.
+                            using (new FileStream(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                            {
+                                TestUi.ChooseFile(file, () => TestUi.Click(form, "btnExportText"));
+                                TestUi.Click(form, "btnExportReporting");
+                            }
+                            Assert.Equal(new[] { AppDefs.ERROR_GUI_COULD_NOT_EXPORT_FILE_GENERAL_TEXT, AppDefs.ERROR_GUI_COULD_NOT_EXPORT_RESULT_WORD_COUNT_TO_FILE_TEXT }, answerer.Seen);
+                        }
+                        form.Close();
+                    }
+                });
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }
