@@ -275,7 +275,7 @@ namespace GarmeDor.Numbers
       this.ucSupport.SizeY = 40;
       this.ucSupport.TabIndex = 1;
       this.ucSupport.ToolTip = "";
-      this.ucSupport.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpToggle);
+      this.ucSupport.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpSupport);
       // 
       // pnlTenthCommand
       // 
@@ -300,7 +300,7 @@ namespace GarmeDor.Numbers
       this.ucTogleNDown.SizeY = 40;
       this.ucTogleNDown.TabIndex = 1;
       this.ucTogleNDown.ToolTip = "";
-      this.ucTogleNDown.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.activeExpandCollapseAll);
+      this.ucTogleNDown.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.activeExpandAll);
       // 
       // pnlNinethCommand
       // 
@@ -350,7 +350,7 @@ namespace GarmeDor.Numbers
       this.ucToggleOneDown.SizeY = 40;
       this.ucToggleOneDown.TabIndex = 1;
       this.ucToggleOneDown.ToolTip = "Close";
-      this.ucToggleOneDown.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.activeExpandAll);
+      this.ucToggleOneDown.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.activeExpand);
       // 
       // pnlSevenCommand
       // 
@@ -402,7 +402,7 @@ namespace GarmeDor.Numbers
       this.ucLicense.TabIndex = 1;
       this.ucLicense.ToolTip = "aaaa1";
       this.toolTipMain.SetToolTip(this.ucLicense, "aaaa");
-      this.ucLicense.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapse6);
+      this.ucLicense.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapseLicense);
       // 
       // pnlFifthCommand
       // 
@@ -430,7 +430,7 @@ namespace GarmeDor.Numbers
       this.ucRequests.ToolTip = "Close";
       this.toolTip1.SetToolTip(this.ucRequests, "aaaa1");
       this.toolTipMain.SetToolTip(this.ucRequests, "aaaa");
-      this.ucRequests.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapse5);
+      this.ucRequests.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapseRequests);
       // 
       // pnlFourthCommand
       // 
@@ -457,7 +457,7 @@ namespace GarmeDor.Numbers
       this.ucSettings.TabIndex = 1;
       this.ucSettings.ToolTip = "aaaa1";
       this.toolTipMain.SetToolTip(this.ucSettings, "aaaa");
-      this.ucSettings.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapse3);
+      this.ucSettings.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapseSettings);
       // 
       // pnlThirdCommand
       // 
@@ -481,7 +481,7 @@ namespace GarmeDor.Numbers
       this.ucText.SizeY = 40;
       this.ucText.TabIndex = 1;
       this.ucText.ToolTip = "";
-      this.ucText.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapse2);
+      this.ucText.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapseText);
       // 
       // pnlSecondCommand
       // 
@@ -505,7 +505,7 @@ namespace GarmeDor.Numbers
       this.ucNumbers.SizeY = 40;
       this.ucNumbers.TabIndex = 1;
       this.ucNumbers.ToolTip = "";
-      this.ucNumbers.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapse);
+      this.ucNumbers.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.clearUpExpandCollapseNumbers);
       // 
       // pnlFirstCommand
       // 
@@ -698,7 +698,7 @@ namespace GarmeDor.Numbers
                 // The settings file is looked up in the current working directory, not the
                 // executable's folder. Starting the program from elsewhere therefore skips the
                 // settings.
-                currentDirectory = System.IO.Directory.GetCurrentDirectory().ToString();
+                currentDirectory = System.IO.Directory.GetCurrentDirectory();
                 settingsFileName = Path.Combine(currentDirectory, AppDefs.SETTINGS_FILE);
                 
                 // When the file is missing, the double-click setting is left untouched rather than
@@ -714,7 +714,7 @@ namespace GarmeDor.Numbers
                     // Splitting on '\n' alone leaves a trailing '\r' on Windows line endings. That
                     // is harmless here because only StartsWith is tested. An empty file yields one
                     // empty line, which reads as false.
-                    splittedFile = wholeFile.ToString().Split("\n".ToCharArray());
+                    splittedFile = wholeFile.Split("\n".ToCharArray());
 
                     index = 0;
 
@@ -950,11 +950,9 @@ namespace GarmeDor.Numbers
                 return;
             }
 
-            Object Nodedata = treeViewMenu.SelectedNode.Tag;
-
             // A direct cast: a Tag of any other type would throw here. The hover handler uses a
             // type test instead.
-            AppTransformationsNode nodeData = (GarmeDor.Numbers.AppTransformationsNode)Nodedata;
+            AppTransformationsNode nodeData = (AppTransformationsNode)treeViewMenu.SelectedNode.Tag;
 
             if (nodeData.UniqueID == AppDefs.NUMBER_TRANSFORMATIONS_NODE_VTRACS)
             {
@@ -1110,9 +1108,7 @@ namespace GarmeDor.Numbers
 
             AppTransformationsNode currentNode = (AppTransformationsNode) nodeData;
 
-            String textToSet = currentNode.Description;
-
-            richTextHelp.Text = textToSet;
+            richTextHelp.Text = currentNode.Description;
 
             richTextHelp.Tag = nodeData;
 
@@ -1126,7 +1122,7 @@ namespace GarmeDor.Numbers
         {
             int valueToSet = trackBarZoom.Value;
 
-            richTextHelp.ZoomFactor = (float) valueToSet;
+            richTextHelp.ZoomFactor = valueToSet;
 
             toolTipMain.SetToolTip(trackBarZoom, "Current Zoom Factor: " + valueToSet);
 
@@ -1157,7 +1153,7 @@ namespace GarmeDor.Numbers
         /// Run acts on a real entry right away. A missing root or a root with no children throws,
         /// which is reported as a missing-node error.
         /// </summary>
-        private void clearUpExpandCollapse(object sender, System.EventArgs e, Object data)
+        private void clearUpExpandCollapseNumbers(object sender, System.EventArgs e, Object data)
         {
             try
             {
@@ -1187,7 +1183,7 @@ namespace GarmeDor.Numbers
         /// <summary>
         /// Same toggle for the Text Transformations root, found by its AppDefs index.
         /// </summary>
-        private void clearUpExpandCollapse2(object sender, System.EventArgs e, Object data)
+        private void clearUpExpandCollapseText(object sender, System.EventArgs e, Object data)
         {
             try
             {
@@ -1227,7 +1223,7 @@ namespace GarmeDor.Numbers
         /// Same toggle for the Settings and Tools root. Expanding it selects the Settings child
         /// first.
         /// </summary>
-        private void clearUpExpandCollapse3(object sender, System.EventArgs e, Object data)
+        private void clearUpExpandCollapseSettings(object sender, System.EventArgs e, Object data)
         {
             try
             {
@@ -1254,7 +1250,7 @@ namespace GarmeDor.Numbers
         /// <summary>
         /// Same toggle for the Requests root.
         /// </summary>
-        private void clearUpExpandCollapse5(object sender, System.EventArgs e, Object data)
+        private void clearUpExpandCollapseRequests(object sender, System.EventArgs e, Object data)
         {
             try
             {
@@ -1281,7 +1277,7 @@ namespace GarmeDor.Numbers
         /// <summary>
         /// Same toggle for the License root, which is added last in frmMain_Load.
         /// </summary>
-        private void clearUpExpandCollapse6(object sender, System.EventArgs e, Object data)
+        private void clearUpExpandCollapseLicense(object sender, System.EventArgs e, Object data)
         {
             try
             {
@@ -1326,9 +1322,9 @@ namespace GarmeDor.Numbers
         }
 
         /// <summary>
-        /// Despite its name, this expands only the selected node, not the whole tree.
+        /// Expands only the selected node, not the whole tree.
         /// </summary>
-        private void activeExpandAll(object sender, System.EventArgs e, Object data)
+        private void activeExpand(object sender, System.EventArgs e, Object data)
         {
             try
             {
@@ -1372,7 +1368,7 @@ namespace GarmeDor.Numbers
         /// Expands only the root level, which is enough because the children built here have no
         /// children of their own.
         /// </summary>
-        private void activeExpandCollapseAll(object sender, System.EventArgs e, Object data)
+        private void activeExpandAll(object sender, System.EventArgs e, Object data)
         {
             try
             {
@@ -1397,7 +1393,7 @@ namespace GarmeDor.Numbers
         /// Opens the support dialog. It follows the same rule as the Run dialogs: if InitializeForm
         /// fails, the error is shown and no dialog opens.
         /// </summary>
-        private void clearUpToggle(object sender, System.EventArgs e, Object data)
+        private void clearUpSupport(object sender, System.EventArgs e, Object data)
         {
             frmSupport supportForm = new frmSupport();
             if (!supportForm.InitializeForm())
