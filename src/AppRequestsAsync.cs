@@ -18,7 +18,7 @@ namespace GarmeDor.Numbers {
 	class AppRequestsAsync {
 		private Form formCaller;
 		private Boolean bFoundValue;
-		private Boolean bStop;
+		private Boolean bRunning;
 		private AppError lastError;
 		private string sName;
 		private string sEmail;
@@ -41,28 +41,27 @@ namespace GarmeDor.Numbers {
 		/// progress still finishes.
 		/// </summary>
 		public void SetStop() {
-			bStop = false;
+			bRunning = false;
 		}
 
 		public void Run() {
-			bStop = true;
+			bRunning = true;
 			Boolean bSuccessful = false;
 			StringBuilder sb;
 			Byte[] returnBytes;
-			int numberOfBytesRead;
+			int serversTried;
 			string sURLMod;
 			try {
 				sb = new StringBuilder();
 				returnBytes = new Byte[8192];
-				// numberOfBytesRead counts servers tried, not bytes; it is also the 1-based index
-				// of the current server.
-				numberOfBytesRead = 0;
+				// serversTried is also the 1-based index of the current server.
+				serversTried = 0;
 				//Loop throgh our servers.
-				while (numberOfBytesRead < servers.Count && bSuccessful == false && bStop == true) {
+				while (serversTried < servers.Count && bSuccessful == false && bRunning == true) {
 					sb = new StringBuilder();
-					numberOfBytesRead++;
+					serversTried++;
 					//Contact server.
-					sURLMod = servers[numberOfBytesRead - 1] + AppDefs.domain_Request_file;
+					sURLMod = servers[serversTried - 1] + AppDefs.domain_Request_file;
 					try {
 						//Request url start
 						HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(sURLMod);
@@ -87,15 +86,13 @@ namespace GarmeDor.Numbers {
 						HttpWebResponse webResponse = (HttpWebResponse)webRequest.GetResponse();
 						if (webResponse.StatusCode == HttpStatusCode.OK) {
 							Stream streamResponse = webResponse.GetResponseStream();
-							string tempString = null;
 							int count = 0;
 							// Reads in 8192-byte chunks until Read returns 0. With three reads of
 							// 8192, 8192 and 100 bytes, the response is 16484 characters.
 							do {
 								count = streamResponse.Read(returnBytes, 0, returnBytes.Length);
 								if (count != 0) {
-									tempString = System.Text.Encoding.ASCII.GetString(returnBytes, 0, count);
-									sb.Append(tempString);
+									sb.Append(System.Text.Encoding.ASCII.GetString(returnBytes, 0, count));
 								}
 							}
 							while (count > 0);
@@ -138,9 +135,9 @@ namespace GarmeDor.Numbers {
 				lastError = new AppError(AppDefs.ERROR_REQUEST_ASYNC_OPERATION_ENCOUNTERED_A_PROBLEM, AppDefs.ERROR_REQUEST_ASYNC_OPERATION_ENCOUNTERED_A_PROBLEM_DETAILS, e.StackTrace + " " + e.Message, AppDefs.ERROR_REQUEST_ASYNC_OPERATION_ENCOUNTERED_A_PROBLEM_TEXT);
 				lastError.HandleError(true, false);
 			} finally {
-				// Resets the stop flag and notifies the form on its own thread through Invoke,
+				// Clears the running flag and notifies the form on its own thread through Invoke,
 				// whether the loop ended by success, failure or exception.
-				bStop = false;
+				bRunning = false;
 				try {
 					//Call sender passing the stopped state as string.
 					formCaller.Invoke(((frmEnterRequests)formCaller)._dlgDelegateResponse, new Object[] { "STOPPED" });

@@ -9,7 +9,6 @@ namespace GarmeDor.Numbers
     public class frmEnterRequests : AppGeneralForm
     {
         private static System.Threading.Mutex sendMutex             = new System.Threading.Mutex();
-        private static System.Threading.Mutex spareMutex = new System.Threading.Mutex();
 
         private IContainer components;
         private System.Windows.Forms.Panel pnlMain;
@@ -530,7 +529,7 @@ namespace GarmeDor.Numbers
 
             try
             {
-                txtYourName.Text = ""; ;
+                txtYourName.Text = "";
                 txtYourEmail.Text = "";
                 txtRequests.Text = "";
                 cmbEnterSection.Text = "";
@@ -574,11 +573,11 @@ namespace GarmeDor.Numbers
                     sr.Close();
                     // The text is cut to 12000 characters, the same limit as the request box
                     // MaxLength and its label.
-                    if(valueToAdd.Length > 12000)
+                    if(valueToAdd.Length > txtRequests.MaxLength)
                     {
                         try
                         {
-                            valueToAdd = valueToAdd.Substring(0, 12000);
+                            valueToAdd = valueToAdd.Substring(0, txtRequests.MaxLength);
                         }
                         catch
                         {
@@ -618,7 +617,6 @@ namespace GarmeDor.Numbers
                 }//if (openFileDialogExport.ShowDialog() == DialogResult.OK)
 
                 //Writing the content of the rich text box into the file.
-                System.Text.StringBuilder textToImport = new System.Text.StringBuilder(txtRequests.Text);
                 // Text is written only into a file that already exists, which is why the dialog
                 // title asks the user to create the file first. If the dialog is cancelled there
                 // is no file name and nothing is written.
@@ -626,7 +624,7 @@ namespace GarmeDor.Numbers
                 {
                     // StreamWriter replaces the whole file content rather than appending.
                     TextWriter tw = new StreamWriter(nameOfOutputFile);
-                    tw.Write(textToImport.ToString());
+                    tw.Write(txtRequests.Text);
                     tw.Close();
                 }//if (File.Exists(nameOfOutputFile))
 
@@ -657,10 +655,9 @@ namespace GarmeDor.Numbers
             {
                 if (requestThread != null)
                 {
-                    Boolean is_alive = requestThread.IsAlive;
                     // While the worker thread runs the close is cancelled, so a running send
                     // always finishes or stops before the form goes away.
-                    if (is_alive)
+                    if (requestThread.IsAlive)
                     {
 
                         AppError errorLocal = new AppError(AppDefs.ERROR_GUI_REQUEST_PROCESS_IS_RUNNING_CANNOT_CLOSE_WINDOW,
@@ -671,7 +668,7 @@ namespace GarmeDor.Numbers
 
                         errorLocal.HandleError(true, false);
                         e.Cancel = true;
-                    }//if(is_alive)
+                    }//if(requestThread.IsAlive)
                 }//if(requestThread != null)
             }//try
             catch
@@ -687,10 +684,9 @@ namespace GarmeDor.Numbers
             {
                 if(requestThread != null)
                 {
-                    Boolean is_alive = requestThread.IsAlive;
                     // This repeats the running check so the user gets the warning before Close is
                     // called. Close runs the same check again in FormClosing.
-                    if (is_alive)
+                    if (requestThread.IsAlive)
                     {
 
                         AppError errorLocal = new AppError(AppDefs.ERROR_GUI_REQUEST_PROCESS_IS_RUNNING_CANNOT_CLOSE_WINDOW,
@@ -701,7 +697,7 @@ namespace GarmeDor.Numbers
 
                         errorLocal.HandleError(true, false);
                         return;
-                    }//if(is_alive)
+                    }//if(requestThread.IsAlive)
                 }//if(requestThread != null)
             }//try
             catch
