@@ -385,13 +385,12 @@ namespace GarmeDor.Numbers
                 {
                     return;
                 }
-                StringBuilder dataBuffer = new StringBuilder(this.txtNumbersText.Text);
                 // Only an existing file is written. Otherwise the same warning as for import is
                 // shown and nothing is created.
                 if (System.IO.File.Exists(file))
                 {
                     TextWriter txtWriter = new StreamWriter(file);
-                    txtWriter.Write(dataBuffer.ToString());
+                    txtWriter.Write(this.txtNumbersText.Text);
                     txtWriter.Close();
                 }
                 else
@@ -485,11 +484,10 @@ namespace GarmeDor.Numbers
                 {
                     return;
                 }
-                StringBuilder dataBuffer = new StringBuilder(this.txtNumbersText2.Text);
                 if (System.IO.File.Exists(file))
                 {
                     TextWriter txtWriter = new StreamWriter(file);
-                    txtWriter.Write(dataBuffer.ToString());
+                    txtWriter.Write(this.txtNumbersText2.Text);
                     txtWriter.Close();
                 }
                 else

@@ -3,7 +3,6 @@ using System.Text;
 using System;
 using System.Windows.Forms;
 using System.Diagnostics;
-using System.IO.IsolatedStorage;
 
 namespace GarmeDor.Numbers
 {
@@ -12,12 +11,12 @@ namespace GarmeDor.Numbers
         /// <summary>
         /// True only while a count is running. The count loop reads it on each pass.
         /// </summary>
-        private bool stopCount;
+        private bool counting;
 
         public frmWordCount()
         {
             InitializeComponent();
-            this.stopCount = false;
+            this.counting = false;
         }
 
         /// <summary>
@@ -98,7 +97,7 @@ namespace GarmeDor.Numbers
 
                 }
                 //dissable some navigation in the form
-                this.stopCount = true;
+                this.counting = true;
                 this.pnlIEText.Enabled = false;
                 this.pnlStopCounting.Enabled = true;
                 this.pnlCountingText.Enabled = false;
@@ -116,7 +115,7 @@ namespace GarmeDor.Numbers
                 StringBuilder newText = new StringBuilder(this.txtText.Text),
                               currentString = new StringBuilder("");
 
-                bool combinationError = false;
+                bool separatorError = false;
 
                 //check - the separator must be exactly 1 char long
                 string separatorString = this.cmbSeparator.Text,
@@ -146,7 +145,7 @@ namespace GarmeDor.Numbers
                     this.error.HandleError(true, false);
                     // The flag blocks the counting loop, so the report still gets written with all
                     // counts at zero.
-                    combinationError = true;
+                    separatorError = true;
                 }
                 else
                 {
@@ -159,10 +158,10 @@ namespace GarmeDor.Numbers
                 words = 0;
 
                 //cicle the text
-                while (i < textLength && this.stopCount == true && !combinationError)
+                while (i < textLength && this.counting == true && !separatorError)
                 {
                     // Lets the Stop button's click run during the loop. That click clears
-                    // stopCount, which ends the loop at the next check.
+                    // counting, which ends the loop at the next check.
                     Application.DoEvents();
                     //read the text char by char and collect each line in a buffer
                     currentChr = newText[i];
@@ -239,15 +238,15 @@ namespace GarmeDor.Numbers
                 {
                     //start report
 
-                    ListViewItem reportStard = new ListViewItem();
-                    reportStard.Text = "Start Report";
+                    ListViewItem reportStart = new ListViewItem();
+                    reportStart.Text = "Start Report";
                     ListViewItem.ListViewSubItem startValueSubItem = new ListViewItem.ListViewSubItem();
                     // The time is read twice, so the list row and the file line can differ if the
                     // clock ticks between the two reads.
                     string startTime = DateTime.Now.ToString();  
                     startValueSubItem.Text = DateTime.Now.ToString();
-                    reportStard.SubItems.Add(startValueSubItem);
-                    this.listViewReporting.Items.Add(reportStard);
+                    reportStart.SubItems.Add(startValueSubItem);
+                    this.listViewReporting.Items.Add(reportStart);
 
                     // The exported text has no indent, and its combination line uses a " : "
                     // separator, which the list rows do not.
@@ -364,7 +363,7 @@ namespace GarmeDor.Numbers
             finally
             {
                 //re-enable disabled controls
-                this.stopCount = false;
+                this.counting = false;
                 this.pnlIEText.Enabled = true;
                 this.pnlStopCounting.Enabled = false;
                 this.pnlCountingText.Enabled = true;
@@ -400,7 +399,7 @@ namespace GarmeDor.Numbers
         {
             try
             {
-                this.stopCount = false;
+                this.counting = false;
             }
             catch
             {
@@ -468,9 +467,6 @@ namespace GarmeDor.Numbers
                     fileName = openFileDialog.FileName;
                 }
 
-                //create a stringbuilder
-                StringBuilder stringBuilder = new StringBuilder(this.txtText.Text);
-
                 // The OpenFileDialog used here can only pick existing files, so the user must
                 // create the target file first, as the dialog title says. Its content is then
                 // overwritten.
@@ -480,7 +476,7 @@ namespace GarmeDor.Numbers
                     System.IO.TextWriter textWriter = new System.IO.StreamWriter(fileName);
 
                     //export the text
-                    textWriter.Write(stringBuilder.ToString());
+                    textWriter.Write(this.txtText.Text);
                     textWriter.Close();
                 }
             }
@@ -566,23 +562,23 @@ namespace GarmeDor.Numbers
             }
 
             string fileName = this.txtFileToStore.Text;
-            // createNewFile starts true, so the dialog is skipped only when the export box is
+            // chooseFile starts true, so the dialog is skipped only when the export box is
             // checked and its file exists.
-            bool createNewFile = true;
+            bool chooseFile = true;
             if (this.chkExportToFile.Checked)
             {
                 if (!System.IO.File.Exists(fileName))
                 {
                     //let user select the file
-                    createNewFile = true;
+                    chooseFile = true;
                 }
                 else
                 {
-                    createNewFile = false;
+                    chooseFile = false;
                 }
             }
 
-            if (createNewFile)
+            if (chooseFile)
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 openFileDialog.InitialDirectory = System.IO.Directory.GetCurrentDirectory();
