@@ -666,7 +666,7 @@ namespace GarmeDor.Numbers
 			this.listViewRules.TabIndex = 5;
 			this.listViewRules.UseCompatibleStateImageBehavior = false;
 			this.listViewRules.View = System.Windows.Forms.View.Details;
-			this.listViewRules.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listView1_ColumnClick);
+			this.listViewRules.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listViewRules_ColumnClick);
 			// 
 			// columnHeaderFrom
 			// 
@@ -804,16 +804,16 @@ namespace GarmeDor.Numbers
                 // one rule.
                 for (int i = 0; i <= 4; i++)
                 {
-                    AppVTracRule elem2 = new AppVTracRule();
-                    elem2.MapsTo = (i + 1);
-                    elem2.Numbers.Add(i);
+                    AppVTracRule lowDigitRule = new AppVTracRule();
+                    lowDigitRule.MapsTo = (i + 1);
+                    lowDigitRule.Numbers.Add(i);
 
-                    AppVTracRule elem1 = new AppVTracRule();
-                    elem1.MapsTo = (i + 1);
-                    elem1.Numbers.Add(i + 5);
+                    AppVTracRule highDigitRule = new AppVTracRule();
+                    highDigitRule.MapsTo = (i + 1);
+                    highDigitRule.Numbers.Add(i + 5);
 
-                    rules.Add(elem2);
-                    rules.Add(elem1);
+                    rules.Add(lowDigitRule);
+                    rules.Add(highDigitRule);
                 }
 
                 // Each list view item carries its rule in Tag. The transform, export and duplicate
@@ -867,7 +867,7 @@ namespace GarmeDor.Numbers
 		}
 
         // Events - list view
-		private void listView1_ColumnClick(object sender, ColumnClickEventArgs e)
+		private void listViewRules_ColumnClick(object sender, ColumnClickEventArgs e)
 		{
 			foreach (ColumnHeader ch in this.listViewRules.Columns)
 			{
@@ -913,15 +913,14 @@ namespace GarmeDor.Numbers
             // The text is captured before the optional clear, so clearing the box does not affect
             // what is validated and added.
             string txt = this.txtAddNumber.Text;
-            string txtCombo = this.txtAddNumber.Text;
             
             if (chkClearAfterAdd.Checked)
                 this.txtAddNumber.Text = "";
 
             // The entered text goes into the combo box history before it is validated, including
             // text that is then rejected.
-            if (!txtAddNumber.Items.Contains(txtCombo))
-                txtAddNumber.Items.Add(txtCombo);
+            if (!txtAddNumber.Items.Contains(txt))
+                txtAddNumber.Items.Add(txt);
 
             // Empty input is invalid. Otherwise only the digits 0–9 and commas are accepted,
             // character by character.
@@ -1025,7 +1024,7 @@ namespace GarmeDor.Numbers
                 }
 
                 // Build hashtable
-                Hashtable rule = new Hashtable();
+                Hashtable ruleTable = new Hashtable();
                 {
                     foreach (AppVTracRule element in rules)
                     {
@@ -1038,8 +1037,8 @@ namespace GarmeDor.Numbers
                             {
                                 string numberStr = num.ToString();
 
-                                if (!rule.Contains(numberStr))
-                                    rule.Add(numberStr, element.MapsTo);
+                                if (!ruleTable.Contains(numberStr))
+                                    ruleTable.Add(numberStr, element.MapsTo);
                             }
                         }
                     }
@@ -1072,15 +1071,15 @@ namespace GarmeDor.Numbers
                                 string simulIndex = transValue.Substring(z, 1);
 
                                 // Search if there is transformation for this character in the hashtable
-                                if (rule.Contains(simulIndex))
+                                if (ruleTable.Contains(simulIndex))
                                 {
-                                    if (rule[simulIndex] != null)
+                                    if (ruleTable[simulIndex] != null)
                                     {
                                         // A mapped value can have more than one digit, so the
                                         // result can be longer than the input. With the default
                                         // rules, "0,59" becomes "1,15": 0 maps to 1, the comma is
                                         // copied, 5 maps to 1 and 9 maps to 5.
-                                        transformation.Append(rule[simulIndex].ToString());
+                                        transformation.Append(ruleTable[simulIndex].ToString());
                                     }
                                 }
                                 else
@@ -1381,7 +1380,7 @@ namespace GarmeDor.Numbers
 
                                 if (valid)
                                 {
-                                    goodValues.Add(line.ToString());
+                                    goodValues.Add(line);
                                 }
                             }
                         }
@@ -1511,7 +1510,7 @@ namespace GarmeDor.Numbers
 		public string BrowserForFolder()
 		{		
 			FolderBrowserDialog fbd = new FolderBrowserDialog();
-			fbd.SelectedPath = Directory.GetCurrentDirectory().ToString();
+			fbd.SelectedPath = Directory.GetCurrentDirectory();
 			fbd.ShowNewFolderButton = true;
             if (fbd.ShowDialog() == DialogResult.OK)
             {
@@ -1609,8 +1608,8 @@ namespace GarmeDor.Numbers
                             string[] first = numbers[i].ToString().Split(",".ToCharArray());
                             string[] second = numbers[j].ToString().Split(",".ToCharArray());
 
-                            decimal num1 = 0;
-                            decimal num2 = 0;
+                            decimal firstValue = 0;
+                            decimal secondValue = 0;
 
                             // An empty leading segment, from a value that starts with a comma,
                             // counts as 0 so it can still be parsed and placed.
@@ -1620,13 +1619,13 @@ namespace GarmeDor.Numbers
                             if (second[0].Equals(""))
                                 second[0] = "0";
 
-                            if (Decimal.TryParse(first[0], out num1))
+                            if (Decimal.TryParse(first[0], out firstValue))
                             {
-                                if (Decimal.TryParse(second[0], out num2))
+                                if (Decimal.TryParse(second[0], out secondValue))
                                 {
                                     if (ascending)
                                     {
-                                        if (num1 > num2)
+                                        if (firstValue > secondValue)
                                         {
                                             // Swap them
                                             object temp = numbers[i];
@@ -1637,7 +1636,7 @@ namespace GarmeDor.Numbers
                                     else
                                     {
                                         //DESCENDING
-                                        if (num1 < num2)
+                                        if (firstValue < secondValue)
                                         {
                                             // Swap them
                                             object temp = numbers[i];
@@ -1854,8 +1853,8 @@ namespace GarmeDor.Numbers
                             string[] first = numbers[i].ToString().Split(",".ToCharArray());
                             string[] second = numbers[j].ToString().Split(",".ToCharArray());
 
-                            decimal num1 = 0;
-                            decimal num2 = 0;
+                            decimal firstValue = 0;
+                            decimal secondValue = 0;
 
                             if (first[0].Equals(""))
                                 first[0] = "0";
@@ -1863,13 +1862,13 @@ namespace GarmeDor.Numbers
                             if (second[0].Equals(""))
                                 second[0] = "0";
 
-                            if (Decimal.TryParse(first[0], out num1))
+                            if (Decimal.TryParse(first[0], out firstValue))
                             {
-                                if (Decimal.TryParse(second[0], out num2))
+                                if (Decimal.TryParse(second[0], out secondValue))
                                 {
                                     if (ascending)
                                     {
-                                        if (num1 > num2)
+                                        if (firstValue > secondValue)
                                         {
                                             // Swap them
                                             object temp = numbers[i];
@@ -1880,7 +1879,7 @@ namespace GarmeDor.Numbers
                                     else
                                     {
                                         //DESCENDING
-                                        if (num1 < num2)
+                                        if (firstValue < secondValue)
                                         {
                                             // Swap them
                                             object temp = numbers[i];
@@ -2046,7 +2045,7 @@ namespace GarmeDor.Numbers
 		{
             // Check if value is already mapped
             int fromInt = Convert.ToInt32(txtNumberToBeMapped.Value);
-            int toStr = Convert.ToInt32(txtMapsTo.Value);
+            int toInt = Convert.ToInt32(txtMapsTo.Value);
 
             foreach (ListViewItem item in listViewRules.Items)
             {
@@ -2068,7 +2067,7 @@ namespace GarmeDor.Numbers
 
             // Add new rule
             AppVTracRule rule = new AppVTracRule();
-            rule.MapsTo = toStr;
+            rule.MapsTo = toInt;
             rule.Numbers.Add(fromInt);
             
             ListViewItem tmpItem = new ListViewItem();
@@ -2213,11 +2212,9 @@ namespace GarmeDor.Numbers
                                         // reported as bad.
                                         string[] split = line.Split(",".ToCharArray());
 
-                                        string part2 = split[1];
-                                        int number = Convert.ToInt32(part2);
+                                        Convert.ToInt32(split[1]);
 
-                                        string part1 = split[0];
-                                        int numberTransatedTo = Convert.ToInt32(part1);
+                                        Convert.ToInt32(split[0]);
                                     }
                                     catch (Exception)
                                     {
@@ -2229,7 +2226,7 @@ namespace GarmeDor.Numbers
 
                                 if (valid)
                                 {
-                                    goodValues.Add(line.ToString());
+                                    goodValues.Add(line);
                                 }
                             }
                         }
@@ -2270,16 +2267,14 @@ namespace GarmeDor.Numbers
                                 // The file format is "digit,mapsTo". The second part becomes
                                 // MapsTo and the first part becomes the digit being mapped, so
                                 // "3,7" maps digit 3 to 7. This matches what Export Rules writes.
-                                string part2 = split[1];
-                                int number = Convert.ToInt32(part2);
+                                int mapsTo = Convert.ToInt32(split[1]);
 
-                                string part1 = split[0];
-                                int numberTransatedTo = Convert.ToInt32(part1);
+                                int digit = Convert.ToInt32(split[0]);
 
                                 // Convert to an AppVTracRule and add it to the listview
                                 AppVTracRule rule = new AppVTracRule();
-                                rule.MapsTo = number;
-                                rule.Numbers.Add(numberTransatedTo);
+                                rule.MapsTo = mapsTo;
+                                rule.Numbers.Add(digit);
 
                                 ListViewItem tmpItem = new ListViewItem();
                                 tmpItem.Tag = rule;
@@ -2425,16 +2420,16 @@ namespace GarmeDor.Numbers
 
                 for (int i = 0; i <= 4; i++)
                 {
-                    AppVTracRule elem2 = new AppVTracRule();
-                    elem2.MapsTo = (i + 1);
-                    elem2.Numbers.Add(i);
+                    AppVTracRule lowDigitRule = new AppVTracRule();
+                    lowDigitRule.MapsTo = (i + 1);
+                    lowDigitRule.Numbers.Add(i);
 
-                    AppVTracRule elem1 = new AppVTracRule();
-                    elem1.MapsTo = (i + 1);
-                    elem1.Numbers.Add(i + 5);
+                    AppVTracRule highDigitRule = new AppVTracRule();
+                    highDigitRule.MapsTo = (i + 1);
+                    highDigitRule.Numbers.Add(i + 5);
 
-                    rules.Add(elem2);
-                    rules.Add(elem1);
+                    rules.Add(lowDigitRule);
+                    rules.Add(highDigitRule);
                 }
 
                 foreach (AppVTracRule rule in rules)
