@@ -142,7 +142,7 @@ namespace GarmeDor.Numbers
 		public void doAranjamente()
 		{ 
 			int i,l,k;
-			bool flag = true;
+			bool moreTuples = true;
 			// The fields are swapped into locals here, so inside this method k is the number of
 			// positions and l is the largest value.
 			k = this.l;
@@ -151,7 +151,7 @@ namespace GarmeDor.Numbers
 			for (int p = 1;p<=k;p++) x[p] = 1;
 			getsol(ref k, ref l);
 			int NR_SOLUTII = 1;
-			while (cont(ref k, ref l) && flag != false && AppCurrentContext.GetInstance().RunningArangements)
+			while (cont(ref k, ref l) && moreTuples != false && AppCurrentContext.GetInstance().RunningArangements)
 			{
 				if (x[k]>=l)
 				{
@@ -160,18 +160,18 @@ namespace GarmeDor.Numbers
 					Application.DoEvents();
 					
 					// Carry: moves left past positions that have reached the largest value. If it
-					// would pass position 1, flag ends the run.
+					// would pass position 1, moreTuples ends the run.
 					i = k;
-					while (x[i] >= l && flag != false)
+					while (x[i] >= l && moreTuples != false)
 					{
 						i = i-1;
 						if (i==0) 
 						{ 
-							flag = false; 
+							moreTuples = false; 
 							i = k; 
 						}
 					}
-					if (flag != false) 
+					if (moreTuples != false) 
 					{
 						x[i] = x[i] + 1;
 						// Resets every position to the right of the one that was incremented back

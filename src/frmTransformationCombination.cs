@@ -261,11 +261,11 @@ namespace GarmeDor.Numbers
         /// <summary>
         /// Indicator if the combinations generation is running.
         /// </summary>
-        private bool m_okFinish;
+        private bool m_okCombinationsRunning;
         /// <summary>
         /// Indicator if the permutations generation is running.
         /// </summary>
-        private bool m_okFinishPermut;
+        private bool m_okPermutationsRunning;
         /// <summary>
         /// Indicator if the arangements are running.
         /// </summary>
@@ -1093,8 +1093,8 @@ namespace GarmeDor.Numbers
         public frmTransformationCombination()
         {
             InitializeComponent();
-            m_okFinish = false;
-            m_okFinishPermut = false;
+            m_okCombinationsRunning = false;
+            m_okPermutationsRunning = false;
             m_okArangementsRunning = false;
         }
 
@@ -1104,7 +1104,7 @@ namespace GarmeDor.Numbers
         }
         #endregion CONSTRUCTOR
 
-        #region ON EVENT PARTICLES
+        #region ON EVENT HANDLERS
         /// <summary>
         /// Called when user wants to reset the paramters for combinations.
         /// </summary>
@@ -1217,7 +1217,7 @@ namespace GarmeDor.Numbers
                 {
                     // Set before the run starts, so a Stop click during DoEvents can clear it and
                     // end the loop.
-                    m_okFinish = true;
+                    m_okCombinationsRunning = true;
                     btnGenerateCombinations.Enabled = false;
                     btnStopCombinations.Enabled = true;
                     // The other generators are disabled while this one runs. They share the list,
@@ -1262,7 +1262,7 @@ namespace GarmeDor.Numbers
                     // Each pass of this loop can consume two combinations, so the stop flag and
                     // DoEvents are only checked on every second result. The first result was
                     // already emitted above, before the first advance.
-                    while( combOps.getNextCombination() && m_okFinish )
+                    while( combOps.getNextCombination() && m_okCombinationsRunning )
                     {
                         // the applications loop
                         System.Windows.Forms.Application.DoEvents();
@@ -1321,7 +1321,7 @@ namespace GarmeDor.Numbers
             {
                 // The finally block restores the idle state whether the run ended normally, was
                 // stopped, or threw.
-                m_okFinish = false;
+                m_okCombinationsRunning = false;
                 btnGenerateCombinations.Enabled = true;
                 btnStopCombinations.Enabled = false;
                 groupBoxA.Enabled = true;
@@ -1361,7 +1361,7 @@ namespace GarmeDor.Numbers
                 // Clearing the flag only takes effect when the running loop next checks its
                 // condition. The buttons are reset here as well as in the generator's finally
                 // block.
-                m_okFinish = false;
+                m_okCombinationsRunning = false;
                 btnGenerateCombinations.Enabled = true;
                 btnStopCombinations.Enabled = false;
                 groupBoxA.Enabled = true;
@@ -1474,17 +1474,17 @@ namespace GarmeDor.Numbers
                         int tCount = 0;
                         foreach (ListViewItem li in listViewCombinations.Items)
                         {
-                            string tLsitItemString = li.SubItems[1].Text;
+                            string tListItemString = li.SubItems[1].Text;
                             tCount++;
                             // The last line is written without a trailing newline, so N items give
                             // N-1 line breaks.
                             if (tCount == listViewCombinations.Items.Count)
                             {
-                                tW.Write( tLsitItemString );
+                                tW.Write( tListItemString );
                             }
                             else
                             {
-                                tW.WriteLine( tLsitItemString );
+                                tW.WriteLine( tListItemString );
                             }
                         }
                         tW.Close();
@@ -1718,18 +1718,16 @@ namespace GarmeDor.Numbers
                         tList.Add( i );
                     }
                     int nCnt = 0;
-                    // This enumerator drives generation. aCp below is built from the same list but
-                    // is not read in the shown code.
+                    // This enumerator drives generation.
                     AppPermutationOperations tOperPermutationsAll = new AppPermutationOperations( tList.GetEnumerator() );
 
                     // The running flag and button states are set only after the trial check. An
                     // exception before this point still runs the finally block, which resets them.
-                    m_okFinishPermut = true;
+                    m_okPermutationsRunning = true;
                     btnGeneratePermutations.Enabled = false;
                     btnStopPermutations.Enabled = true;
                     groupBoxCombination.Enabled = false;
                     groupBoxA.Enabled = false;
-                    AppPermutationOperations aCp = new AppPermutationOperations( tList );
 
                     bool addCounter = chkSettingAddNumberInFront.Checked;
                     string strFullPathFileForCombinations = txtFileToStore.Text;
@@ -1737,7 +1735,7 @@ namespace GarmeDor.Numbers
                     bool writetoFile = chkAddToFile.Checked;
                     bool writeToList = chkStoreInList.Checked;
 
-                    while( tOperPermutationsAll.MoveNext() && m_okFinishPermut )
+                    while( tOperPermutationsAll.MoveNext() && m_okPermutationsRunning )
                     {
 
                         // Lets the Stop click run during generation, since this loop runs on the
@@ -1822,7 +1820,7 @@ namespace GarmeDor.Numbers
             }
             finally
             {
-                m_okFinishPermut = false;
+                m_okPermutationsRunning = false;
                 btnGeneratePermutations.Enabled = true;
                 btnStopPermutations.Enabled = false;
                 groupBoxCombination.Enabled = true;
@@ -1842,7 +1840,7 @@ namespace GarmeDor.Numbers
             {
                 // Only the permutation buttons are reset here. The other group boxes are
                 // re-enabled by the generator's finally block once the loop exits.
-                m_okFinishPermut = false;
+                m_okPermutationsRunning = false;
                 btnGeneratePermutations.Enabled = true;
                 btnStopPermutations.Enabled = false;
             }
@@ -2127,6 +2125,6 @@ namespace GarmeDor.Numbers
                 + "The 'Store in List' option is used to generate the Combinations or Permutations in the list.";
             AppCurrentContext.GetInstance().ShowToolTipForControl( toolTip1, strInfo, btnSettingsInfo );
         }
-        #endregion ON EVENT PARTICLES
+        #endregion ON EVENT HANDLERS
     }
 }
