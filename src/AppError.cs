@@ -87,14 +87,14 @@ namespace GarmeDor.Numbers {
 					sDetails = sDeveloperDetails;
 				}
 				AppCustomMessageWindow customMessage = new AppCustomMessageWindow(iPictureType, iButtonType, sUserText, sDetails, sDeveloperDetails, sTitle);
-				frmCustomMessageWindow f = new frmCustomMessageWindow(customMessage);
-				f.TopMost = true;
-				f.InitializeForm();
-				f.ShowDialog();
+				frmCustomMessageWindow messageWindow = new frmCustomMessageWindow(customMessage);
+				messageWindow.TopMost = true;
+				messageWindow.InitializeForm();
+				messageWindow.ShowDialog();
 				// Holds the dialog's answer and is only meaningful after a screen display;
 				// otherwise it stays false.
-				bIsOKOrCancel = f.IsOKOrCancel;
-				f.Dispose();
+				bIsOKOrCancel = messageWindow.IsOKOrCancel;
+				messageWindow.Dispose();
 			}
 		}
 

@@ -111,20 +111,20 @@ namespace GarmeDor.Numbers
 		/// </summary>
 		private void OnClickRequests(object sender, System.EventArgs args, object p)
 		{
-			frmEnterRequests restoreWin = new frmEnterRequests();
+			frmEnterRequests requestsWindow = new frmEnterRequests();
 
 			// If the requests window fails to initialize, its own error is reported and the window
 			// is never shown.
-			if (!restoreWin.InitializeForm())
+			if (!requestsWindow.InitializeForm())
 			{
-				restoreWin.Error.HandleError(true, false);
-				restoreWin.Dispose();
+				requestsWindow.Error.HandleError(true, false);
+				requestsWindow.Dispose();
 				return;
 			}
 
 			// Modal, so this support dialog stays blocked until the requests window closes.
-			restoreWin.ShowDialog();
-			restoreWin.Dispose();
+			requestsWindow.ShowDialog();
+			requestsWindow.Dispose();
 		}
 
 
@@ -184,10 +184,9 @@ namespace GarmeDor.Numbers
 		}
 
 		/// <summary>
-		/// This is wired to ucRequests, which sits inside pnlUseSecond, so it highlights
-		/// pnlUseSecond.
+		/// ucRequests sits inside pnlUseSecond, so this highlights pnlUseSecond.
 		/// </summary>
-		private void MouseMovedInThird(object sender, System.EventArgs k, object args)
+		private void MouseMovedInRequests(object sender, System.EventArgs k, object args)
 		{
 			ActivatePanel(allPanels, pnlUseSecond);
 		}
@@ -197,7 +196,7 @@ namespace GarmeDor.Numbers
 		{
 		}
 
-		private void MouseMovedInTop2(object sender, System.EventArgs k, object args)
+		private void MouseMovedInExit(object sender, System.EventArgs k, object args)
 		{
 			// ucExit sits inside grpTop, so hovering it highlights the top row, as the label does.
 			ActivatePanel(allPanels, grpTop);
@@ -311,7 +310,7 @@ namespace GarmeDor.Numbers
 			this.ucRequests.TabIndex = 1;
 			this.ucRequests.ToolTip = "Close";
 			this.toolTip1.SetToolTip(this.ucRequests, "Default ToolTip");
-			this.ucRequests.MouseMovedOver += new GarmeDor.Numbers.ucPanel.FunctionToHandleMouseMovedOver(this.MouseMovedInThird);
+			this.ucRequests.MouseMovedOver += new GarmeDor.Numbers.ucPanel.FunctionToHandleMouseMovedOver(this.MouseMovedInRequests);
 			this.ucRequests.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.OnClickRequests);
 			// 
 			// lblUseSecond
@@ -438,7 +437,7 @@ namespace GarmeDor.Numbers
 			this.ucExit.SizeY = 40;
 			this.ucExit.TabIndex = 1;
 			this.ucExit.ToolTip = "Default ToolTip";
-			this.ucExit.MouseMovedOver += new GarmeDor.Numbers.ucPanel.FunctionToHandleMouseMovedOver(this.MouseMovedInTop2);
+			this.ucExit.MouseMovedOver += new GarmeDor.Numbers.ucPanel.FunctionToHandleMouseMovedOver(this.MouseMovedInExit);
 			this.ucExit.ClickedUp += new GarmeDor.Numbers.ucPanel.FunctionToHandle(this.OnClickExit);
 			// 
 			// frmSupport
