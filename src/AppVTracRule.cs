@@ -19,16 +19,14 @@ namespace GarmeDor.Numbers
 
 		public override string ToString()
 		{
-			string str = "";
-
-			string prt = "";
+			string numbersText = "";
 
 			if (numbers != null)
 			{
 				// Any element that is not a boxed int throws InvalidCastException here.
 				foreach (int i in numbers)
 				{
-					prt += i.ToString() + ";";
+					numbersText += i.ToString() + ";";
 				}
 
 				// Drops the trailing ';'. For example, numbers 3 and 5 with MapsTo 7 give "3;5
@@ -36,17 +34,15 @@ namespace GarmeDor.Numbers
 				// TRANSFORMS TO".
 				if (numbers.Count > 0)
 				{
-					prt = prt.Substring(0, prt.Length - 1);
+					numbersText = numbersText.Substring(0, numbersText.Length - 1);
 				}
 				else
 				{
-					prt = "?";
+					numbersText = "?";
 				}
 			}
 
-			str = prt + " TRANSFORMS TO " + mapsTo.ToString();
-
-			return str;
+			return numbersText + " TRANSFORMS TO " + mapsTo.ToString();
 		}
 
 		public ArrayList Numbers
